@@ -16,8 +16,11 @@ public class UserSaveDataTests
         }
     }
 
-    [Fact]
-    public void EverySectionLoadsBackAsSaved()
+    [Theory]
+    [InlineData(0L)]
+    [InlineData(-1L)]
+    [InlineData(600000000L)]
+    public void EverySectionLoadsBackAsSaved(long nametagTick)
     {
         var currency = new CurrencyTypeMapInt();
         currency[CurrencyType.Gem] = 120;
@@ -31,6 +34,7 @@ public class UserSaveDataTests
                 TimeRelativeAttribute = new AttributeMapString { { "event", "20261214" } },
                 StoredStartItemsWithGameTypes = new StoredStartItemTypeMapBool { { 1, new[] { true, false, true } } },
                 HighScore = 9000,
+                NametagViewADTimeTick = nametagTick,
             },
             Character = new UserCharacterData
             {
@@ -55,6 +59,7 @@ public class UserSaveDataTests
         Assert.Equal("20261214", loaded.Player.TimeRelativeAttribute["event"]);
         Assert.Equal(new[] { true, false, true }, loaded.Player.StoredStartItemsWithGameTypes[1]);
         Assert.Equal(9000, loaded.Player.HighScore);
+        Assert.Equal(nametagTick, loaded.Player.NametagViewADTimeTick);
         Assert.Equal(new[] { 1, 0, 2, 3, 0, 5 }, loaded.Character.ParamLevels["char02"]);
         Assert.True(loaded.Character.Unlocks["char02"]);
         Assert.Equal(7, loaded.Character.OwnedTokens["char02"]);

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using ProtoBuf;
 
 namespace SerializableClass
@@ -111,6 +112,7 @@ namespace SerializableClass
         /// 10 minute pass until name tag view and AD view available.
         /// </summary>
         [ProtoMember(18, IsRequired = false)]
+        [DefaultValue(-1L)]
         public long NametagViewADTimeTick = -1;
 
 	}
