@@ -1,21 +1,10 @@
 using System.Collections.Generic;
-using System.IO;
 using ProtoBuf;
 using SerializableClass;
 using Xunit;
 
 public class UserSaveDataTests
 {
-    static T SaveAndLoad<T>(T data)
-    {
-        using (var stream = new MemoryStream())
-        {
-            Serializer.Serialize(stream, data);
-            stream.Position = 0;
-            return Serializer.Deserialize<T>(stream);
-        }
-    }
-
     [Theory]
     [InlineData(0L)]
     [InlineData(-1L)]
@@ -51,7 +40,7 @@ public class UserSaveDataTests
             Preference = new UserPreferenceData { LocaleIndex = 2, MusicOn = true },
         };
 
-        var loaded = SaveAndLoad(save);
+        var loaded = Serializer.DeepClone(save);
 
         Assert.Equal(3, loaded.VersionIdentifier);
         Assert.Equal(120, loaded.Player.Currency[CurrencyType.Gem]);
