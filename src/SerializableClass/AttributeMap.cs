@@ -76,12 +76,12 @@ namespace SerializableClass
             }
             set
             {
-                // The old value is read with base[key]. While a listener is attached, assigning a
-                // key that is not yet present throws KeyNotFoundException before anything is
-                // stored. Use Add for new keys.
+                // A key that is not yet present reaches the listener with the default as its old
+                // value, and is then added.
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 // The listener sees old and new values before the store happens. If a handler
                 // throws, the value stays unchanged.
@@ -104,7 +104,7 @@ namespace SerializableClass
         public event Action<string> OnNotKey;
         /// <summary>
         /// Same rules as AttributeMapString: a missing key needs an OnNotKey handler that adds it,
-        /// and with OnValue attached only existing keys can be set.
+        /// and setting a new key gives OnValue the default as its old value.
         /// </summary>
         new public long this[string key]
         {
@@ -131,7 +131,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -152,7 +153,7 @@ namespace SerializableClass
         public event Action<string> OnNotKey;
         /// <summary>
         /// Same rules as AttributeMapString: a missing key needs an OnNotKey handler that adds it,
-        /// and with OnValue attached only existing keys can be set.
+        /// and setting a new key gives OnValue the default as its old value.
         /// </summary>
         new public int this[string key]
         {
@@ -179,7 +180,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -199,7 +201,7 @@ namespace SerializableClass
         public event Action<string> OnNotKey;
         /// <summary>
         /// Same rules as AttributeMapString: a missing key needs an OnNotKey handler that adds it,
-        /// and with OnValue attached only existing keys can be set.
+        /// and setting a new key gives OnValue the default as its old value.
         /// </summary>
         new public float this[string key]
         {
@@ -226,7 +228,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -246,7 +249,7 @@ namespace SerializableClass
         public event Action<string> OnNotKey;
         /// <summary>
         /// Same rules as AttributeMapString: a missing key needs an OnNotKey handler that adds it,
-        /// and with OnValue attached only existing keys can be set.
+        /// and setting a new key gives OnValue the default as its old value.
         /// </summary>
         new public bool this[string key]
         {
@@ -273,7 +276,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -320,7 +324,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -368,7 +373,8 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    OnValue(key, base[key], value);
+                    base.TryGetValue(key, out var old);
+                    OnValue(key, old, value);
                 }
                 base[key] = value;
             }
@@ -422,9 +428,9 @@ namespace SerializableClass
             {
                 if (OnValue != null)
                 {
-                    // The listener receives the decoded old value, so handlers never see the
-                    // scrambled form.
-                    OnValue(key, base[key] ^ (int)EncryptoINT.Key, value);
+                    // The listener receives the decoded old value (0 for a new currency), so
+                    // handlers never see the scrambled form.
+                    OnValue(key, base.TryGetValue(key, out var old) ? old ^ (int)EncryptoINT.Key : 0, value);
                 }
                 base[key] = value ^ (int)EncryptoINT.Key;
             }
