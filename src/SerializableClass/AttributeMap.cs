@@ -57,7 +57,7 @@ namespace SerializableClass
                 {
                     // This read only checks that the key exists. A missing key either goes to
                     // OnNotKey or throws KeyNotFoundException when nobody listens.
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch(KeyNotFoundException e)
                 {
@@ -112,7 +112,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
@@ -161,7 +161,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
@@ -209,7 +209,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
@@ -257,7 +257,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
@@ -305,7 +305,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
@@ -354,7 +354,7 @@ namespace SerializableClass
             {
                 try
                 {
-                    var tmp = base[key];
+                    _ = base[key];
                 }
                 catch (KeyNotFoundException e)
                 {
